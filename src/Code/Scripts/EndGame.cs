@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class EndGame : MonoBehaviour
+{
+    public string endScreen;
+
+    public void GameOver()
+    {
+        SceneManager.LoadScene(endScreen);
+    }
+}
