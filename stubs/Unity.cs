@@ -1,4 +1,4 @@
-// A plain stand-in for Unity (engine, UI, scenes, Input System), the game's scene and Unity's player loop.
+// A plain stand-in for Unity, the game's scene and Unity's player loop.
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
@@ -53,17 +53,12 @@ namespace UnityEngine
         public Transform transform = new(new(), new());
         private List<Component> components = new();
 
-        public GameObject(string tag = null)
-        {
-            this.tag = tag;
-            scene.Add(this);
-        }
+        public GameObject(string tag = null) { this.tag = tag; scene.Add(this); }
 
         public T AddComponent<T>() where T : Component, new()
         {
-            var component = new T { gameObject = this };
-            components.Add(component);
-            return component;
+            components.Add(new T { gameObject = this });
+            return (T)components[^1];
         }
 
         public T GetComponent<T>() => (T)(object)components.Find(c => c is T);
@@ -78,14 +73,7 @@ namespace UnityEngine
 
 namespace UnityEngine.UI { public class Text : Component { public string text; } }
 
-namespace UnityEngine.SceneManagement
-{
-    public static class SceneManager
-    {
-        public static string loaded;
-        public static void LoadScene(string name) => loaded = name;
-    }
-}
+namespace UnityEngine.SceneManagement { public static class SceneManager { public static string loaded; public static void LoadScene(string name) => loaded = name; } }
 
 namespace UnityEngine.InputSystem
 {

@@ -23,7 +23,7 @@ public class GameTests
     }
 
     [Fact]
-    public void EndDestroysObstacleAndEndScreenRestarts()
+    public void EndDestroysObstacleAndScreensLoadScenes()
     {
         Scenes.Frames(55);
         Scenes.Touch("Pipe", new GameObject("End"));
@@ -32,5 +32,9 @@ public class GameTests
         endScreen.mainGame = "Game";
         endScreen.RestartGame();
         Assert.Equal("Game", SceneManager.loaded);
+        var menu = player.AddComponent<LoadScene>();
+        menu.nextScene = "Level";
+        menu.SceneLoader();
+        Assert.Equal("Level", SceneManager.loaded);
     }
 }
