@@ -12,12 +12,6 @@ namespace UnityEngine
         public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
     }
 
-    public record struct Vector3(float x, float y, float z)
-    {
-        public static Vector3 zero => new();
-        public static implicit operator Vector2(Vector3 v) => new(v.x, v.y);
-    }
-
     public struct Quaternion { }
     public record Transform(Vector2 position, Quaternion rotation);
     public static class Time { public const float deltaTime = 0.02f; }

@@ -4,7 +4,7 @@ public class PlayerMotor : MonoBehaviour
 {
     public float speed = 5f;
 
-    private Vector2 playerInput = Vector3.zero;
+    private Vector2 playerInput = Vector2.zero;
 
 
     private Rigidbody2D rb;
