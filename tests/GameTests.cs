@@ -23,7 +23,7 @@ public class GameTests
     }
 
     [Fact]
-    public void EndDestroysObstacleAndScreensLoadScenes()
+    public void EndDestroysObstacleAndScreensLoadScenesOrQuit()
     {
         Scenes.Frames(55);
         Scenes.Touch("Pipe", new GameObject("End"));
@@ -32,9 +32,14 @@ public class GameTests
         endScreen.mainGame = "Game";
         endScreen.RestartGame();
         Assert.Equal("Game", SceneManager.loaded);
+        endScreen.QuitGame();
+        Assert.True(Application.quitting);
+        Application.quitting = false;
         var menu = player.AddComponent<LoadScene>();
         menu.nextScene = "Level";
         menu.SceneLoader();
         Assert.Equal("Level", SceneManager.loaded);
+        menu.QuitGame();
+        Assert.True(Application.quitting);
     }
 }
